@@ -33,7 +33,7 @@ namespace Baker
 			engine.Init(0);
 			engine.SST = "sst.SST";
 			engine.title = "Secret Curse";
-			engine.vMode = SpriteCraft.tagVideoMode.VMode_320x240x16;
+			engine.vMode = SpriteCraft.tagVideoMode.VMODE_1024x768;
 			engine.background.r = 255;
 			///creating  sprites
 			mainmenu = engine.NewSprite("Menu","Menu",3,0,0);
@@ -45,26 +45,26 @@ namespace Baker
 			gover = engine.NewSprite("gameover","Gameover",1,0,0);
 			gover.visible = false;
 			sprite = engine.NewSprite("nopink","player",5,0,620);
-			sprite.hotspot = SpriteCraft.tagHotspot.HOTSPOT_C;
+			sprite.hotspot = SpriteCraft.tagHotspot.HotspotCenter;
 			casting = engine.NewSprite("castfull2","casting",5,0,640);
-			casting.hotspot = SpriteCraft.tagHotspot.HOTSPOT_C;
+			casting.hotspot = SpriteCraft.tagHotspot.HotspotCenter;
 			casting.visible = false;
 			sprite0 = engine.NewSprite("Zombie0","zombie",7,1024,580);
-			sprite0.hotspot = SpriteCraft.tagHotspot.HOTSPOT_L;
+			sprite0.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
 			sprite0.visible = false;
 			sprite1 = engine.NewSprite("Zombie1", "zombie", 4, 700, 610);
-			sprite1.hotspot = SpriteCraft.tagHotspot.HOTSPOT_L;
+			sprite1.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
 			sprite1.visible = false;
 			sprite2 = engine.NewSprite("Zombie2", "zombie", 7,0,650);
-			sprite2.hotspot = SpriteCraft.tagHotspot.HOTSPOT_L;
+			sprite2.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
 			sprite2.visible = false;
 			sprite5 = engine.NewSprite("Robot", "Manticore", 7, 0, 600);
-			sprite5.hotspot = SpriteCraft.tagHotspot.HOTSPOT_L;
+			sprite5.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
 			sprite5.visible = false;
 			spell = engine.NewSprite("Spell1","Spell1", 5,500,600);
 			spell.visible = false;
 			explosion = engine.NewSprite("Explosion2", "Death", 4, 1024, 768);
-			explosion.hotspot = SpriteCraft.tagHotspot.HOTSPOT_L;
+			explosion.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
 			explosion.visible = false;
 			//creating tilemaps
 			tmap = engine.NewPredefinedTileMap("fg", "Tmapfg", 99);
@@ -102,7 +102,7 @@ namespace Baker
 						engine.fullscreen = !(engine.fullscreen); ///switching from fs to window and vice versa
 					}
 				}
-				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.KeyVal_Left))
+				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.Key_LEFT))
 				{
 					k = k - 5; 
 					xdelta = left;
@@ -119,21 +119,21 @@ namespace Baker
 				}
 				if (lives == 1)
 					gover.visible = true;
-				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.KeyVal_S))
+				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.Key_S))
 				{
 					mainmenu.visible = false;
 				}
-				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.KeyVal_Enter))
+				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.Key_ENTER))
 				{
 					mainmenu.visible = false;
 				}
-				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.KeyVal_C))
+				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.Key_C))
 				{
 					credits.visible = true;
 				}
-				if (engine.IsKeyReleasedNow(SpriteCraft.tagKeyVal.KeyVal_C))
+				if (engine.IsKeyReleasedNow(SpriteCraft.tagKeyVal.Key_C))
 					credits.visible = false;
-				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.KeyVal_Right))
+				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.Key_RIGHT))
 				{
 					k = k + 5; 
 					xdelta = right;
@@ -155,28 +155,28 @@ namespace Baker
 					}
 					
 				}
-				if (engine.IsKeyPressedNow(SpriteCraft.tagKeyVal.KeyVal_Right))
+				if (engine.IsKeyPressedNow(SpriteCraft.tagKeyVal.Key_RIGHT))
 				{
 					
 					casting.visible = false; 
 					sprite.visible = true; 
 					sprite.AnimateLoop(8f, 0, 4, 0);
 				}
-				if (engine.IsKeyReleasedNow(SpriteCraft.tagKeyVal.KeyVal_Right))
+				if (engine.IsKeyReleasedNow(SpriteCraft.tagKeyVal.Key_RIGHT))
 				{
 					sprite.StopAnimation();
 				}
-				if (engine.IsKeyPressedNow(SpriteCraft.tagKeyVal.KeyVal_Left))
+				if (engine.IsKeyPressedNow(SpriteCraft.tagKeyVal.Key_LEFT))
 				{
 					casting.visible = false; 
 					sprite.visible = true; 
 					sprite.AnimateLoop(8f, 5, 9, 0);
 				}
-				if (engine.IsKeyReleasedNow(SpriteCraft.tagKeyVal.KeyVal_Left))
+				if (engine.IsKeyReleasedNow(SpriteCraft.tagKeyVal.Key_LEFT))
 				{
 					sprite.StopAnimation();
 				}
-				if ((engine.EvtIsKeyDown() == true) && (engine.EvtKey() == SpriteCraft.tagKeyVal.KeyVal_Z))
+				if ((engine.EvtIsKeyDown() == true) && (engine.EvtKey() == SpriteCraft.tagKeyVal.Key_Z))
 				{
 					// Only one spell can be in flight; Z is ignored until the current spell has
 					// hit something or left the screen.
@@ -234,13 +234,13 @@ namespace Baker
 					if ((spell.visible) && (sprite2.visible)&&(spell.Hit(sprite2)))
 					{
 						sprite2.visible = false;
-						sprite2.x = 1024;
+						sprite2.x = 0;
 						spell.visible = false;
 					}
 					if ((spell.visible) && (sprite5.visible) && (spell.Hit(sprite5)))
 					{
 						sprite5.visible = false;
-						sprite5.x = 1024;
+						sprite5.x = 0;
 						spell.visible = false;
 					}
 				}

@@ -111,6 +111,74 @@ namespace SpriteCraft
         [DispId(1610743843)]
         bool IsKeyReleasedNow([In] tagKeyVal key);
         /// <summary>
+        /// The engine's properties sit here in the native vtable, between the input methods and
+        /// NewSprite; millis counts from Init, and vMode carries a size index in VMODE_BITS.
+        /// </summary>
+        [DispId(1)]
+        int millis
+        {
+            [DispId(1)]
+            get;
+        }
+        [DispId(2)]
+        int scrWidth
+        {
+            [DispId(2)]
+            get;
+        }
+        [DispId(3)]
+        int scrHeight
+        {
+            [DispId(3)]
+            get;
+        }
+        [DispId(4)]
+        IRGBFilter background
+        {
+            [DispId(4)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        [DispId(5)]
+        bool fullscreen
+        {
+            [DispId(5)]
+            get;
+            [DispId(5)]
+            [param: In]
+            set;
+        }
+        [DispId(6)]
+        string title
+        {
+            [DispId(6)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(7)]
+        string SST
+        {
+            [DispId(7)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(8)]
+        tagVideoMode vMode
+        {
+            [DispId(8)]
+            [param: In]
+            set;
+        }
+        [DispId(9)]
+        bool vSync
+        {
+            [DispId(9)]
+            [param: In]
+            set;
+        }
+        /// <summary>
         /// The name is passed as a BSTR, so a null string arrives on the native side as a null
         /// BSTR; NewSprite_ is the variant without a name.
         /// </summary>

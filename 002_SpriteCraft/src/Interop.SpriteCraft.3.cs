@@ -5,6 +5,17 @@ namespace SpriteCraft
     using System.Runtime.InteropServices;
 
     /// <summary>
+    /// The coclass interface of the engine: it shares IEngine's Guid, and CoClass lets
+    /// new Engine() create an EngineClass.
+    /// </summary>
+    [ComImport]
+    [Guid("3927EFF7-C1F6-42C9-A84E-15022FB87911")]
+    [CoClass(typeof(EngineClass))]
+    public interface Engine : IEngine
+    {
+    }
+
+    /// <summary>
     /// The EngineClass type exposes the following members.
     /// </summary>
     [Guid("03C4B35B-0A4B-426C-A794-9718D13A842C")]
@@ -172,6 +183,89 @@ namespace SpriteCraft
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x60020023)]
         public virtual extern bool IsKeyReleasedNow([In] tagKeyVal key);
+
+        [DispId(1)]
+        public virtual extern int millis
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            get;
+        }
+
+        [DispId(2)]
+        public virtual extern int scrWidth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(2)]
+            get;
+        }
+
+        [DispId(3)]
+        public virtual extern int scrHeight
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(3)]
+            get;
+        }
+
+        [DispId(4)]
+        public virtual extern IRGBFilter background
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(4)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(5)]
+        public virtual extern bool fullscreen
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(5)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(5)]
+            [param: In]
+            set;
+        }
+
+        [DispId(6)]
+        public virtual extern string title
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(6)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(7)]
+        public virtual extern string SST
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(7)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(8)]
+        public virtual extern tagVideoMode vMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(8)]
+            [param: In]
+            set;
+        }
+
+        [DispId(9)]
+        public virtual extern bool vSync
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(9)]
+            [param: In]
+            set;
+        }
 
         /// <summary>
         /// The name and class strings are marshaled as BSTRs, so each call allocates a native

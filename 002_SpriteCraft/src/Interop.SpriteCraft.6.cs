@@ -509,10 +509,21 @@ namespace SpriteCraft
 	}
 	
 	/// <summary>
+	/// Event interface of _IQueueEvents. C# takes no add_/remove_ method as an event accessor, so
+	/// the pair that _IQueueEvents_EventProvider implements is declared as plain methods.
+	/// </summary>
+	[ComEventInterface(typeof(_IQueueEvents), typeof(_IQueueEvents_EventProvider))]
+	[ComVisible(false)]
+	public interface _IQueueEvents_Event
+	{
+		void add_Execute(_IQueueEvents_ExecuteEventHandler h);
+		void remove_Execute(_IQueueEvents_ExecuteEventHandler h);
+	}
+	
+	/// <summary>
 	/// Delegate shape must mirror _IQueueEvents.Execute exactly, parameter marshaling included, or
 	/// handlers will not bind.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate int _IQueueEvents_ExecuteEventHandler([In(), MarshalAs(UnmanagedType.Interface)] IQue que);
 }

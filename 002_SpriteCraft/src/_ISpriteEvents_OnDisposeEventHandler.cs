@@ -6,6 +6,5 @@ namespace SpriteCraft
 	/// Takes an IDispatch object, matching OnDispose rather than the sprite events.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _ISpriteEvents_OnDisposeEventHandler([In][MarshalAs(UnmanagedType.IDispatch)] object obj);
 }

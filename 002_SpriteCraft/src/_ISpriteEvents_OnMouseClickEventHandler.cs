@@ -6,6 +6,5 @@ namespace SpriteCraft
 	/// Signature mirrors OnMouseClick, with coordinates as floats and the button as an int.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _ISpriteEvents_OnMouseClickEventHandler([In][MarshalAs(UnmanagedType.Interface)] ISprite sprite, [In] float mouseX, [In] float mouseY, [In] int button);
 }

@@ -5,7 +5,6 @@ namespace SpriteCraft
 	/// <summary>
 	/// Signature mirrors OnMouseDown, with coordinates as floats and the button as an int.
 	/// </summary>
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComVisible(false)]
 	public delegate void _ISpriteEvents_OnMouseDownEventHandler([In][MarshalAs(UnmanagedType.Interface)] ISprite sprite, [In] float mouseX, [In] float mouseY, [In] int button);
 }

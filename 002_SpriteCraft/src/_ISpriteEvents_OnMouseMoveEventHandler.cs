@@ -6,6 +6,5 @@ namespace SpriteCraft
 	/// Signature mirrors OnMouseMove, which carries no button argument.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _ISpriteEvents_OnMouseMoveEventHandler([In][MarshalAs(UnmanagedType.Interface)] ISprite sprite, [In] float mouseX, [In] float mouseY);
 }

@@ -6,6 +6,5 @@ namespace SpriteCraft
 	/// Signature mirrors OnMouseOver, and the bool marks entry or exit.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _ISpriteEvents_OnMouseOverEventHandler([In][MarshalAs(UnmanagedType.Interface)] ISprite sprite, [In] bool mouseIn);
 }

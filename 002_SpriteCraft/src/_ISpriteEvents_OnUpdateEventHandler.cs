@@ -6,6 +6,5 @@ namespace SpriteCraft
 	/// Signature mirrors OnUpdate, which passes an int tick delta.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public delegate void _ISpriteEvents_OnUpdateEventHandler([In][MarshalAs(UnmanagedType.Interface)] ISprite sprite, [In] int tickdelta);
 }
