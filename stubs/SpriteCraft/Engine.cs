@@ -80,7 +80,7 @@ namespace SpriteCraftStub
 
         public IRGBFilter background { get { return back; } }
 
-        public bool vSync { set; private get; }
+        public bool vSync { private get; set; }
 
         public bool fullscreen
         {
