@@ -89,8 +89,11 @@ namespace SpriteCraftStub
             {
                 isFullscreen = value;
                 window.FormBorderStyle = value ? FormBorderStyle.None : FormBorderStyle.FixedSingle;
+                // a window manager takes the size limits, not the bounds, as the size to keep
+                Rectangle bounds = Screen.FromControl(window).Bounds;
+                window.MinimumSize = window.MaximumSize = value ? bounds.Size : Size.Empty;
                 if (value)
-                    window.Bounds = Screen.FromControl(window).Bounds;
+                    window.Bounds = bounds;
                 else
                     window.ClientSize = screen;
             }
@@ -130,8 +133,9 @@ namespace SpriteCraftStub
         }
 
         /// <summary>
-        /// A window key goes through here, and so does a test's Press and Release. Each key down is
-        /// queued as an event; the held set and the sets of this frame follow downs and ups.
+        /// A window key goes through here, and so does a test's Press and Release. Each key down of a
+        /// key not held already is queued as an event (a held key's repeats are not); the held set and
+        /// the sets of this frame follow downs and ups.
         /// </summary>
         void Key(Keys code, bool down)
         {
@@ -140,9 +144,11 @@ namespace SpriteCraftStub
                 return;
             if (down)
             {
-                events.Enqueue(key);
                 if (held.Add(key))
+                {
+                    events.Enqueue(key);
                     downNow.Add(key);
+                }
             }
             else if (held.Remove(key))
             {

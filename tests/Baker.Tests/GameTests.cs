@@ -265,7 +265,10 @@ namespace Baker.Tests
                 var spell = S(engine, "Spell1");
                 // the hero starts facing left; Z on frame 2 comes while the first spell flies
                 if (frame == 1 || frame == 2 || frame == 5)
+                {
                     engine.Press(Keys.Z);
+                    engine.Release(Keys.Z);
+                }
                 if (frame >= 2 && frame <= 4)
                 {
                     Assert.True(spell.visible);
@@ -375,7 +378,10 @@ namespace Baker.Tests
             Play((engine, frame) =>
             {
                 if (frame == 1 || frame == 2)
+                {
                     engine.Press(Keys.F4);
+                    engine.Release(Keys.F4);
+                }
                 if (frame == 2)
                 {
                     Assert.True(engine.fullscreen);
