@@ -83,7 +83,7 @@ namespace Baker
 			while (lives > 0)
 			{
 				// Lives start at 20 and drop by one per hit, so the game-over screen is shown once
-				// lives reach 3; the check at 117 shows it again at 1 before the loop ends at 0.
+				// lives reach 3; the check below shows it again at 1 before the loop ends at 0.
 				if (lives == 3)
 					gover.visible = true;
 				xdelta = 0; 
@@ -108,13 +108,18 @@ namespace Baker
 					xdelta = left;
 					right_ori = false;
 					// Walking left only scrolls the foreground while the hero sits exactly at x ==
-					// 100 and k is positive, so the view never scrolls back past the starting
-					// point.
-					if ((sprite.x == 100) && (k > 0))
+					// 100 and the foreground is scrolled left of its start, so the view never
+					// scrolls back past the starting point.
+					if ((sprite.x == 100) && (tmap.x < 0))
 					{
 						j = j - 1;
 						xdelta = 0;
-						tmap.x= tmap.x + 3;
+						tmap.x= tmap.x + 5;
+						if (j == -7)
+						{
+							j = 0;
+							tmap1.x = tmap1.x + 3;
+						}
 					}
 				}
 				if (lives == 1)

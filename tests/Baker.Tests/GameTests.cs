@@ -172,7 +172,7 @@ namespace Baker.Tests
         }
 
         [Fact]
-        public void WalkingRightAt550ScrollsTheMapsAndWalkingLeftAt100ScrollsBackWhileKIsPositive()
+        public void WalkingRightAt550ScrollsTheMapsAndWalkingLeftAt100ScrollsThemBackToTheirStart()
         {
             Play((engine, frame) =>
             {
@@ -193,19 +193,20 @@ namespace Baker.Tests
                     engine.Release(Keys.Right);
                 if (frame == 126)
                     engine.Press(Keys.Left);
-                // k is 620 on release, and each frame with Left held takes 5 off it
-                if (frame >= 216 && frame <= 249)
+                if (frame >= 216 && frame <= 230)
                 {
                     Assert.Equal(100, hero.x);
-                    Assert.Equal(-70 + 3 * (frame - 216), fg.x);
-                    Assert.Equal(-6, bg.x);
+                    Assert.Equal(-70 + 5 * (frame - 216), fg.x);
+                    Assert.Equal(-6 + 3 * ((frame - 216) / 7), bg.x);
                 }
-                if (frame == 250)
+                // Back at the start, the hero walks on and the maps stay put
+                if (frame > 230)
                 {
-                    Assert.Equal(95, hero.x);
-                    Assert.Equal(29, fg.x);
+                    Assert.Equal(100 - 5 * (frame - 230), hero.x);
+                    Assert.Equal(0, fg.x);
+                    Assert.Equal(0, bg.x);
                 }
-                return frame < 250;
+                return frame < 240;
             });
         }
 
