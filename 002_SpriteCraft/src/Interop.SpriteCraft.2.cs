@@ -65,7 +65,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{
@@ -119,7 +119,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{
@@ -165,7 +165,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{
@@ -211,7 +211,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{
@@ -257,7 +257,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{
@@ -303,7 +303,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{
@@ -349,7 +349,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{
@@ -395,7 +395,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{
@@ -491,7 +491,7 @@ namespace SpriteCraft
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < count; index++)
 				{

@@ -55,11 +55,7 @@ namespace SpriteCraft
 		Key_C = 67, // 0x00000043
 		Key_D = 68, // 0x00000044
 		Key_E = 69, // 0x00000045
-		/// <summary>
-		/// This is an alias with the value 68, the same as Key_D, so Key_F and Key_D cannot be told
-		/// apart.
-		/// </summary>
-		Key_F = Key_D,
+		Key_F = 70, // 0x00000046
 		Key_G = 71, // 0x00000047
 		Key_H = 72, // 0x00000048
 		Key_I = 73, // 0x00000049
