@@ -9,7 +9,7 @@ namespace SpriteCraft
     /// </summary>
     [ComImport()]
     [Guid("3927EFF7-C1F6-42C9-A84E-15022FB87911")]
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IEngine
     {
         /// <summary>
@@ -40,21 +40,20 @@ namespace SpriteCraft
         [DispId(1610743815)]
         void ResumeGameClock();
         /// <summary>
-        /// Hidden placeholder slots (TypeLibFunc 65 marks them hidden and restricted). They are
-        /// kept only so the vtable offsets of the following methods stay aligned with the native
-        /// interface.
+        /// Hidden and restricted placeholder slots. They are kept only so the vtable offsets of the
+        /// following methods stay aligned with the native interface.
         /// </summary>
         [DispId(1610743816)]
-        [TypeLibFunc((short)65)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         void __s0(int __MIDL_0015, int __MIDL_0016);
         [DispId(1610743817)]
-        [TypeLibFunc((short)65)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         void __s1(int __MIDL_0017, int __MIDL_0018, int __MIDL_0019);
         [DispId(1610743818)]
-        [TypeLibFunc((short)65)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         void __s3(int __MIDL_0020);
         [DispId(1610743819)]
-        [TypeLibFunc((short)65)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         void __s2(int __MIDL_0021, int __MIDL_0022);
         [DispId(1610743820)]
         void Purge();
@@ -67,10 +66,10 @@ namespace SpriteCraft
         /// the wrong native entries.
         /// </summary>
         [DispId(1610743823)]
-        [TypeLibFunc((short)65)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         void __s4(int __MIDL_0023, int __MIDL_0024);
         [DispId(1610743824)]
-        [TypeLibFunc((short)65)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         void __s5(int __MIDL_0025, int __MIDL_0026);
         [DispId(1610743825)]
         bool EvtIsQuit();
@@ -310,11 +309,10 @@ namespace SpriteCraft
         [DispId(36)]
         void set_channelMute(int channel, [In] bool pVal);
         /// <summary>
-        /// Flagged hidden in the type library (TypeLibFunc 64) but still a live slot that must stay
-        /// in place.
+        /// Flagged hidden in the type library but still a live slot that must stay in place.
         /// </summary>
         [DispId(1610743929)]
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void Update();
         [DispId(1610743932)]
         void IncLayerX([In] int no, [In] float val);

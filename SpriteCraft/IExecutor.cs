@@ -9,7 +9,7 @@ namespace SpriteCraft
 	/// </summary>
 	[Guid("8E2A6682-4C9B-48A1-8D06-9FB1B13F3D28")]
 	[ComImport]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IExecutor
 	{
 		[return: MarshalAs(UnmanagedType.Interface)]
@@ -38,22 +38,21 @@ namespace SpriteCraft
 		void DismissQueue([In] int queno);
 
 		/// <summary>
-		/// TypeLibFunc 65 marks these underscore members as hidden and restricted in the type
-		/// library.
+		/// These underscore members are hidden and restricted in the type library.
 		/// </summary>
-		[TypeLibFunc(65)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 		[DispId(1610743813)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void _Execute(int stage);
 
 		[DispId(1610743814)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(65)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 		void _Purge();
 
 		[DispId(1610743815)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(65)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 		void _LogQueues();
 	}
 }

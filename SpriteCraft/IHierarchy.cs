@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[Guid("D17F171D-70C0-41EC-A7B4-4561704EFE40")]
 	[ComImport]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IHierarchy
 	{
 		/// <summary>

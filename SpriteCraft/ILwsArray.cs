@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[Guid("2083EA9E-7592-4EA5-9F9B-BB97A8CC8ABC")]
 	[ComImport]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface ILwsArray
 	{
 		/// <summary>

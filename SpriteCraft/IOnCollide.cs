@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace SpriteCraft
 {
 	/// <summary>
-	/// InterfaceType 1 makes this an IUnknown-only vtable interface, so implementers are called
+	/// InterfaceIsIUnknown makes this an IUnknown-only vtable interface, so implementers are called
 	/// early bound.
 	/// </summary>
 	[Guid("131F8B37-ABD7-4101-BFA6-67D7C89857E4")]
 	[ComImport]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOnCollide
 	{
 		/// <summary>

@@ -6,7 +6,7 @@ namespace SpriteCraft
 	/// <summary>
 	/// This is an IUnknown-based interface for disposal callbacks.
 	/// </summary>
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[ComImport]
 	[Guid("578F1B56-2341-4D49-BCB9-B7E307CD1047")]
 	public interface IOnDispose

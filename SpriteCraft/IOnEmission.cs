@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[ComImport]
 	[Guid("824466AA-16CF-4F17-9523-40D26A94BB05")]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOnEmission
 	{
 		/// <summary>

@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[ComImport]
 	[Guid("21CD2B05-0885-45AC-901F-9D52D2979B51")]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOnLifetimeOut
 	{
 		/// <summary>

@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[Guid("33631A6B-2B1B-4B60-ABDF-0EF76B8CC0E2")]
 	[ComImport]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOnMouseClick
 	{
 		/// <summary>

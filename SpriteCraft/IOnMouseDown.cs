@@ -7,7 +7,7 @@ namespace SpriteCraft
 	/// This IUnknown-based callback is for a mouse button pressed on a sprite.
 	/// </summary>
 	[Guid("1467E28C-A4DA-44E9-BF48-CE31F8164C23")]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[ComImport]
 	public interface IOnMouseDown
 	{

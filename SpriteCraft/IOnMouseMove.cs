@@ -6,7 +6,7 @@ namespace SpriteCraft
 	/// <summary>
 	/// This IUnknown-based callback is for mouse movement over a sprite.
 	/// </summary>
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[ComImport]
 	[Guid("FA096057-99FE-4188-BC55-8CBE5D229EDF")]
 	public interface IOnMouseMove

@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[ComImport]
 	[Guid("A24F8E10-E7B4-4601-8892-DC1B29028E1C")]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOnMouseOver
 	{
 		/// <summary>

@@ -7,7 +7,7 @@ namespace SpriteCraft
 	/// This IUnknown-based callback is for a mouse button released on a sprite.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[Guid("66046AA2-52F4-4B6D-A29A-CD37C95DD533")]
 	public interface IOnMouseUp
 	{

@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[ComImport]
 	[Guid("F5350E4A-82DB-4CD4-A6A1-17E259FC6723")]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOnStopAnimation
 	{
 		/// <summary>

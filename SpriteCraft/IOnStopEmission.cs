@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[Guid("2ECCBC10-5855-4461-90A6-397836A4EB2B")]
 	[ComImport]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOnStopEmission
 	{
 		/// <summary>

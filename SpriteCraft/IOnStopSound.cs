@@ -7,7 +7,7 @@ namespace SpriteCraft
 	/// This IUnknown-based callback fires when a sound stops playing.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[Guid("C81D06AD-8E76-461C-8B20-782CAD106F36")]
 	public interface IOnStopSound
 	{

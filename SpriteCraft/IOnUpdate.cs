@@ -8,7 +8,7 @@ namespace SpriteCraft
 	/// </summary>
 	[Guid("2C020C73-6DD5-4FB1-9FFF-6C4B66E9622C")]
 	[ComImport]
-	[InterfaceType(1)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOnUpdate
 	{
 		/// <summary>

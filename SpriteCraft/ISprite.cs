@@ -11,7 +11,7 @@ namespace SpriteCraft
     /// </summary>
     [ComImport()]
     [Guid("2971DCF0-3C8D-43DB-BC48-BD805C8B576D")]
-    [TypeLibType(4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComConversionLoss()]
     public interface ISprite
     {
@@ -36,10 +36,10 @@ namespace SpriteCraft
         bool Contains([In] float x, [In] float y);
 
         /// <summary>
-        /// TypeLibFunc 0x40 hides this method from type-library browsers, yet it stays callable
+        /// The hidden flag keeps this method from type-library browsers, yet it stays callable
         /// through the vtable and by DispId.
         /// </summary>
-        [TypeLibFunc((short) 0x40)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743811)]
         void MoveTo([In] float x, [In] float y);
@@ -195,19 +195,19 @@ namespace SpriteCraft
         float xyScale { [param: In] [DispId(16)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
-        /// The four spr edges share the hidden flag 0x40 and are read-only.
+        /// The four spr edges share the hidden flag and are read-only.
         /// </summary>
         [DispId(17)]
-        float sprLeft { [TypeLibFunc(0x40)] [DispId(17)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        float sprLeft { [TypeLibFunc(TypeLibFuncFlags.FHidden)] [DispId(17)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(18)]
-        float sprTop { [MethodImpl(MethodImplOptions.InternalCall)] [TypeLibFunc(0x40)] [DispId(18)] get; }
+        float sprTop { [MethodImpl(MethodImplOptions.InternalCall)] [TypeLibFunc(TypeLibFuncFlags.FHidden)] [DispId(18)] get; }
 
         [DispId(19)]
-        float sprRight { [TypeLibFunc(0x40)] [DispId(19)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        float sprRight { [TypeLibFunc(TypeLibFuncFlags.FHidden)] [DispId(19)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(20)]
-        float sprBottom { [DispId(20)] [TypeLibFunc(0x40)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        float sprBottom { [DispId(20)] [TypeLibFunc(TypeLibFuncFlags.FHidden)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(21)]
         float xSize { [DispId(21)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall)] [DispId(21)] set; }
@@ -402,20 +402,19 @@ namespace SpriteCraft
         object GetChildEx([In][MarshalAs(UnmanagedType.BStr)] string key);
 
         /// <summary>
-        /// TypeLibFunc 0x41 combines the hidden flag 0x40 with restricted 0x01, so scripting
-        /// callers cannot reach this. It returns a raw pointer with no marshalling; read it with
-        /// Marshal.PtrToStringUni and do not free it from managed code unless the native side
-        /// states ownership.
+        /// Hidden and restricted, so scripting callers cannot reach this. It returns a raw pointer
+        /// with no marshalling; read it with Marshal.PtrToStringUni and do not free it from managed
+        /// code unless the native side states ownership.
         /// </summary>
         [DispId(1610743899)]
-        [TypeLibFunc((short) 0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         IntPtr GetNameAsPWIDE();
 
         /// <summary>
         /// Same hidden, restricted raw-pointer convention as GetNameAsPWIDE.
         /// </summary>
-        [TypeLibFunc((short) 0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610743900)]
         IntPtr GetKlassAsPWIDE();

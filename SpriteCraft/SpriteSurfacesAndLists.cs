@@ -7,12 +7,12 @@ namespace SpriteCraft
 
     /// <summary>
     /// The GUID identifies this interface to the native engine and must match what the engine
-    /// registers. The 0x10c0 flags mark a dual, dispatchable, non-extensible interface, so calls go
+    /// registers. Its flags mark a dual, dispatchable, non-extensible interface, so calls go
     /// through the vtable. Member order here must therefore follow the native layout exactly:
     /// reordering, inserting or removing a member shifts every later slot and calls the wrong
     /// native method.
     /// </summary>
-    [Guid("F84AC5FC-BB2B-45B2-86E7-9D95AEAF0B57"), ComImport, TypeLibType((short) 0x10c0)]
+    [Guid("F84AC5FC-BB2B-45B2-86E7-9D95AEAF0B57"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ISpriteDrawable
     {
         [DispId(1)]
@@ -59,7 +59,7 @@ namespace SpriteCraft
     /// This is also a dual, vtable-bound interface, so member order is part of the contract with
     /// the native engine.
     /// </summary>
-    [Guid("874095DD-87DA-48BD-852B-A7051312E8CC"), TypeLibType((short) 0x10c0), ComImport]
+    [Guid("874095DD-87DA-48BD-852B-A7051312E8CC"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface ISpritePrimitive
     {
         [DispId(1)]
@@ -121,7 +121,7 @@ namespace SpriteCraft
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6002001b)]
         void GetVertexEx([In] int no, [Out] out SpriteCraft.PRIMITIVE_VERTEX vertex, [In, Optional, DefaultParameterValue(1)] int count);
     }
-    [Guid("9569BC5A-7EF2-45FE-86B3-4CD9805BEE52"), TypeLibType((short) 0x10c0), ComImport]
+    [Guid("9569BC5A-7EF2-45FE-86B3-4CD9805BEE52"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface ISpriteSurf
     {
         [DispId(1)]
@@ -146,7 +146,7 @@ namespace SpriteCraft
     /// DefaultMember("item") together with DispId 0 on item makes it the default value member,
     /// which late-bound callers use for indexing.
     /// </summary>
-    [Guid("2769AC6E-0D6A-4041-9D1F-3CC73B9DF134"), TypeLibType((short) 0x10c0), DefaultMember("item"), ComImport]
+    [Guid("2769AC6E-0D6A-4041-9D1F-3CC73B9DF134"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), DefaultMember("item"), ComImport]
     public interface ISpritesEnumerator
     {
         [DispId(0), MethodImpl(MethodImplOptions.InternalCall)]
@@ -171,7 +171,7 @@ namespace SpriteCraft
     /// <summary>
     /// DefaultMember("At") pairs with DispId 0 on At, so indexing the list late-bound calls At.
     /// </summary>
-    [Guid("688C4D09-D4A5-421B-9CDB-4B2AF52ED036"), DefaultMember("At"), ComImport, TypeLibType((short) 0x10c0)]
+    [Guid("688C4D09-D4A5-421B-9CDB-4B2AF52ED036"), DefaultMember("At"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ISpritesList
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020000)]
@@ -217,7 +217,7 @@ namespace SpriteCraft
     /// The scroll maxima are read-only and are reported by the engine. Setting xScroll or yScroll
     /// moves the view within 0 to the matching maximum.
     /// </summary>
-    [Guid("CDAD622B-4D1F-411F-BD47-2D4D4E35E2CF"), ComImport, TypeLibType((short) 0x10c0)]
+    [Guid("CDAD622B-4D1F-411F-BD47-2D4D4E35E2CF"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ITextView
     {
         [DispId(0x31)]

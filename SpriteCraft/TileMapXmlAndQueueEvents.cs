@@ -244,13 +244,13 @@ namespace SpriteCraft
 		}
 		
 		/// <summary>
-		/// Flags 0x0041 mark this member as restricted and hidden in the type library, so it is not
+		/// The flags mark this member as restricted and hidden in the type library, so it is not
 		/// exposed for late-bound scripting. The IntPtr comes back raw: no marshaling is applied,
 		/// so the caller reads the native wide string itself and must not let the tile map die
 		/// while using it.
 		/// </summary>
 		[DispId(0x6002002c)]
-		[TypeLibFunc(((short)(0x0041)))]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 		IntPtr GetNameAsPWIDE();
 	}
 	
@@ -377,10 +377,10 @@ namespace SpriteCraft
 		void SetBoolAttr([In(), MarshalAs(UnmanagedType.BStr)] string name, [In()] bool val);
 		
 		/// <summary>
-		/// Hidden from late-bound clients by flags 0x0041; encoding defaults to 0 when omitted.
+		/// Hidden from late-bound clients by its flags; encoding defaults to 0 when omitted.
 		/// </summary>
 		[DispId(0x60020015)]
-		[TypeLibFunc(((short)(0x0041)))]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 		void StoreToXML([In(), MarshalAs(UnmanagedType.BStr)] string filename, [In()] int encoding = 0);
 		
 		[DispId(0x60020016)]
@@ -391,15 +391,15 @@ namespace SpriteCraft
 		/// is alive and unchanged.
 		/// </summary>
 		[DispId(0x60020017)]
-		[TypeLibFunc(((short)(0x0041)))]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 		IntPtr GetNameAsPWIDE();
 		
 		[DispId(0x60020018)]
-		[TypeLibFunc(((short)(0x0041)))]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 		IntPtr GetContentAsPWIDE();
 		
 		[DispId(0x60020019)]
-		[TypeLibFunc(((short)(0x0041)))]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 		IntPtr GetStrAttrAsPWIDE([In(), MarshalAs(UnmanagedType.BStr)] string name);
 		
 		[DispId(0x6002001a)]
