@@ -1,5 +1,3 @@
-using Baker;
-
 namespace Baker
 {
 	public class Game
@@ -7,23 +5,23 @@ namespace Baker
 		static void Main()
 		{
 			SpriteCraft.IEngine engine;
-			SpriteCraft.ISprite sprite,sprite0,sprite1,sprite2,sprite5,explosion;
-			SpriteCraft.ITileMap tmap,tmap1;
+			SpriteCraft.ISprite hero,sprite0,sprite1,sprite2,robot,explosion;
+			SpriteCraft.ITileMap fgmap,bgmap;
 			SpriteCraft.ISprite mainmenu,credits,gover,spell,casting;
 			const int left = -5; 
 			const int right = 5; 
 
 			int xdelta = 0; 
 			int ydelta = 0;
-			int k = 0;
-			int j = 0;
+			int walked = 0;
+			int bgsteps = 0;
 			int threshold = 0;
 			int ticks = 0;
-			int mons =0;
-			int x=0;
+			int spellxdelta =0;
+			int spellydelta=0;
 			int lives = 0;
 			
-			long time1 = 0;
+			long hittime = 0;
 			bool hit = false;
 			bool right_ori = false;
 			bool floor = false;
@@ -44,8 +42,8 @@ namespace Baker
 			credits.visible = false;
 			gover = engine.NewSprite("gameover","Gameover",1,0,0);
 			gover.visible = false;
-			sprite = engine.NewSprite("nopink","player",5,0,620);
-			sprite.hotspot = SpriteCraft.tagHotspot.HotspotCenter;
+			hero = engine.NewSprite("nopink","player",5,0,620);
+			hero.hotspot = SpriteCraft.tagHotspot.HotspotCenter;
 			casting = engine.NewSprite("castfull2","casting",5,0,640);
 			casting.hotspot = SpriteCraft.tagHotspot.HotspotCenter;
 			casting.visible = false;
@@ -58,23 +56,23 @@ namespace Baker
 			sprite2 = engine.NewSprite("Zombie2", "zombie", 7,0,650);
 			sprite2.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
 			sprite2.visible = false;
-			sprite5 = engine.NewSprite("Robot", "Manticore", 7, 0, 600);
-			sprite5.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
-			sprite5.visible = false;
+			robot = engine.NewSprite("Robot", "Manticore", 7, 0, 600);
+			robot.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
+			robot.visible = false;
 			spell = engine.NewSprite("Spell1","Spell1", 5,500,600);
 			spell.visible = false;
 			explosion = engine.NewSprite("Explosion2", "Death", 4, 1024, 768);
 			explosion.hotspot = SpriteCraft.tagHotspot.HotspotLeftCenter;
 			explosion.visible = false;
 			//creating tilemaps
-			tmap = engine.NewPredefinedTileMap("fg", "Tmapfg", 99);
-			tmap.tileWidth = 1024;
-			tmap.tileHeight = 768;
-			tmap1 = engine.NewPredefinedTileMap("bg", "Tmapbg", 100);
-			tmap1.tileWidth = 1024;
-			tmap1.tileHeight = 768;
+			fgmap = engine.NewPredefinedTileMap("fg", "Tmapfg", 99);
+			fgmap.tileWidth = 1024;
+			fgmap.tileHeight = 768;
+			bgmap = engine.NewPredefinedTileMap("bg", "Tmapbg", 100);
+			bgmap.tileWidth = 1024;
+			bgmap.tileHeight = 768;
 			
-			time1 = 0;
+			hittime = 0;
 			lives = 20;
 			engine.vSync = true;
 			System.Random randomgenerator = new System.Random();
@@ -95,30 +93,29 @@ namespace Baker
 						break; 
 						////pressing ESC or clicking window x button closes the program.
 					}
-					// Key code 154 is compared as a raw integer rather than through tagKeyVal; the
-					// press toggles between fullscreen and window.
-					if ((engine.EvtIsKeyDown() != false) && ((int)(engine.EvtKey()) == 154))
+					// F4 toggles between fullscreen and window.
+					if (engine.EvtIsKeyDown() && (engine.EvtKey() == SpriteCraft.tagKeyVal.Key_F4))
 					{
 						engine.fullscreen = !(engine.fullscreen); ///switching from fs to window and vice versa
 					}
 				}
 				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.Key_LEFT))
 				{
-					k = k - 5; 
+					walked = walked - 5; 
 					xdelta = left;
 					right_ori = false;
 					// Walking left only scrolls the foreground while the hero sits exactly at x ==
 					// 100 and the foreground is scrolled left of its start, so the view never
 					// scrolls back past the starting point.
-					if ((sprite.x == 100) && (tmap.x < 0))
+					if ((hero.x == 100) && (fgmap.x < 0))
 					{
-						j = j - 1;
+						bgsteps = bgsteps - 1;
 						xdelta = 0;
-						tmap.x= tmap.x + 5;
-						if (j == -7)
+						fgmap.x= fgmap.x + 5;
+						if (bgsteps == -7)
 						{
-							j = 0;
-							tmap1.x = tmap1.x + 3;
+							bgsteps = 0;
+							bgmap.x = bgmap.x + 3;
 						}
 					}
 				}
@@ -140,22 +137,22 @@ namespace Baker
 					credits.visible = false;
 				if (engine.IsKeyPressed(SpriteCraft.tagKeyVal.Key_RIGHT))
 				{
-					k = k + 5; 
+					walked = walked + 5; 
 					xdelta = right;
 					right_ori = true;
 					// Scrolling depends on an exact match with 550; the hero steps by 5, so x only
 					// lands on 550 when it started on a multiple of 5.
-					if (sprite.x == 550)
+					if (hero.x == 550)
 					{
-						j = j + 1; 
+						bgsteps = bgsteps + 1; 
 						xdelta = 0; 
-						tmap.x= tmap.x - 5; 
+						fgmap.x= fgmap.x - 5; 
 						// The background moves 3 pixels for every 7 foreground scrolls of 5, so it
 						// moves more slowly than the foreground.
-						if (j == 7)
+						if (bgsteps == 7)
 						{
-							j = 0; 
-							tmap1.x = tmap1.x - 3;
+							bgsteps = 0; 
+							bgmap.x = bgmap.x - 3;
 						}
 					}
 					
@@ -164,44 +161,44 @@ namespace Baker
 				{
 					
 					casting.visible = false; 
-					sprite.visible = true; 
-					sprite.AnimateLoop(8f, 0, 4, 0);
+					hero.visible = true; 
+					hero.AnimateLoop(8f, 0, 4, 0);
 				}
 				if (engine.IsKeyReleasedNow(SpriteCraft.tagKeyVal.Key_RIGHT))
 				{
-					sprite.StopAnimation();
+					hero.StopAnimation();
 				}
 				if (engine.IsKeyPressedNow(SpriteCraft.tagKeyVal.Key_LEFT))
 				{
 					casting.visible = false; 
-					sprite.visible = true; 
-					sprite.AnimateLoop(8f, 5, 9, 0);
+					hero.visible = true; 
+					hero.AnimateLoop(8f, 5, 9, 0);
 				}
 				if (engine.IsKeyReleasedNow(SpriteCraft.tagKeyVal.Key_LEFT))
 				{
-					sprite.StopAnimation();
+					hero.StopAnimation();
 				}
-				if ((engine.EvtIsKeyDown() == true) && (engine.EvtKey() == SpriteCraft.tagKeyVal.Key_Z))
+				if (engine.EvtIsKeyDown() && (engine.EvtKey() == SpriteCraft.tagKeyVal.Key_Z))
 				{
 					// Only one spell can be in flight; Z is ignored until the current spell has
 					// hit something or left the screen.
 					if ((!spell.visible))
 					{
-						casting.x = sprite.x;
-						casting.y = sprite.y;
+						casting.x = hero.x;
+						casting.y = hero.y;
 						////if the right direction is true spell goes towards right side.
-						sprite.visible = false;
+						hero.visible = false;
 						casting.visible = true;
 						if (right_ori)
 						{
 							casting.AnimateOnce(15f, 0, 5, 0);
 							///firing a spell.
 							spell.frno = 0;
-							// mons is the spell's horizontal speed per frame: +10 to the right,
-							// -10 to the left, and 0 when no spell is in flight.
-							mons = 10;
-							spell.x = sprite.x + (sprite.xSize - 15);
-							spell.y = sprite.y - (sprite.ySize - 30);
+							// spellxdelta is the spell's horizontal speed per frame: +10 to the
+							// right, -10 to the left, and 0 when no spell is in flight.
+							spellxdelta = 10;
+							spell.x = hero.x + (hero.xSize - 15);
+							spell.y = hero.y - (hero.ySize - 30);
 						}
 						else
 						{
@@ -209,9 +206,9 @@ namespace Baker
 							casting.AnimateOnce(15f, 7, 12, 0);
 							///firing a spell.
 							spell.frno = 1;
-							mons = -10;
-							spell.x = sprite.x;
-							spell.y = sprite.y - (sprite.ySize-30);
+							spellxdelta = -10;
+							spell.x = hero.x;
+							spell.y = hero.y - (hero.ySize-30);
 						}
 						
 						spell.visible = true;
@@ -219,9 +216,9 @@ namespace Baker
 				}
 				if (spell.visible)
 				{
-					spell.x = spell.x + mons;
-					// x is never changed from 0, so the spell flies level.
-					spell.y = spell.y + x;
+					spell.x = spell.x + spellxdelta;
+					// spellydelta is never changed from 0, so the spell flies level.
+					spell.y = spell.y + spellydelta;
 					if ((sprite0.visible)&&(spell.Hit(sprite0)))
 					{
 						sprite0.visible = false;
@@ -242,10 +239,10 @@ namespace Baker
 						sprite2.x = 0;
 						spell.visible = false;
 					}
-					if ((spell.visible) && (sprite5.visible) && (spell.Hit(sprite5)))
+					if ((spell.visible) && (robot.visible) && (spell.Hit(robot)))
 					{
-						sprite5.visible = false;
-						sprite5.x = 0;
+						robot.visible = false;
+						robot.x = 0;
 						spell.visible = false;
 					}
 				}
@@ -253,26 +250,26 @@ namespace Baker
 				{
 					spell.visible = false;
 					spell.x = 0;
-					mons = 0;
+					spellxdelta = 0;
 				}
-				if (sprite.y == 768)
+				if (hero.y == 768)
 					floor = true;
 				// Cancels the step when it would take the hero off the left or right edge of the
 				// screen.
-				if ((sprite.x > engine.scrWidth - xdelta) || (sprite.x < ((-1) * (xdelta))))
+				if ((hero.x > engine.scrWidth - xdelta) || (hero.x < -xdelta))
 				{
 					xdelta = 0;
 				}
-				if ((sprite.y > engine.scrHeight - ydelta) || (sprite.y < ((-1) * (ydelta))))
+				if ((hero.y > engine.scrHeight - ydelta) || (hero.y < -ydelta))
 				{
 					ydelta = 0;
 				}
-				if ((sprite.x + sprite.xSize > engine.scrWidth - xdelta) || (sprite.x + sprite.xSize < ((-1) * (xdelta))))
+				if ((hero.x + hero.xSize > engine.scrWidth - xdelta) || (hero.x + hero.xSize < -xdelta))
 				{
 					xdelta = 0;
 				}
-				sprite.x = sprite.x + xdelta;
-				sprite.y = sprite.y + ydelta;
+				hero.x = hero.x + xdelta;
+				hero.y = hero.y + ydelta;
 				// Enemies come back after a random wait. ticks rises by 3 per frame, so the first
 				// wave arrives after 34 to 100 frames and later waves after 67 to 267 frames.
 				ticks += 3;
@@ -289,7 +286,7 @@ namespace Baker
 					sprite2.visible = true;
 					sprite1.visible = true;
 					sprite0.visible = true;
-					sprite5.visible = true;
+					robot.visible = true;
 					
 				}
 				
@@ -299,37 +296,37 @@ namespace Baker
 					sprite1.x -= 2;
 				if (sprite2.visible)
 					sprite2.x += 2;
-				if (sprite5.visible)
-					sprite5.x += 5;
-				if ((sprite0.visible)||((sprite1.visible) || (sprite2.visible) || (sprite5.visible)))
+				if (robot.visible)
+					robot.x += 5;
+				if ((sprite0.visible)||((sprite1.visible) || (sprite2.visible) || (robot.visible)))
 				{
 					// The hit flag lets only one enemy take a life per contact. Another life can
-					// only be lost after 1000 ms have passed since time1.
-					if ((sprite0.Hit(sprite)) && (!hit))
+					// only be lost after 1000 ms have passed since hittime.
+					if ((sprite0.Hit(hero)) && (!hit))
 					{
 						lives--;
-						time1 = engine.millis;
+						hittime = engine.millis;
 						hit = true;
 					}
-					if ((sprite1.Hit(sprite)) && (!hit))
+					if ((sprite1.Hit(hero)) && (!hit))
 					{
 						lives--;
-						time1 = engine.millis;
+						hittime = engine.millis;
 						hit = true;
 					}
-					if ((sprite2.Hit(sprite))&& (!hit))
+					if ((sprite2.Hit(hero))&& (!hit))
 					{
 						lives--;
-						time1 = engine.millis;
+						hittime = engine.millis;
 						hit = true;
 					}
-					if ((sprite5.Hit(sprite)) && (!hit))
+					if ((robot.Hit(hero)) && (!hit))
 					{
 						lives--;
-						time1 = engine.millis;
+						hittime = engine.millis;
 						hit = true;
 					}
-					if (engine.millis > (time1 + 1000))
+					if (engine.millis > (hittime + 1000))
 						///thresold for next hity
 						hit = false;
 				}
@@ -351,10 +348,10 @@ namespace Baker
 					sprite2.visible = false;
 					sprite2.x = 0;
 				}
-				if (sprite5.outOfScreen)
+				if (robot.outOfScreen)
 				{
-					sprite5.visible = false;
-					sprite5.x = 0;
+					robot.visible = false;
+					robot.x = 0;
 				}
 				
 				engine.DisplayEx(60);
