@@ -7,8 +7,7 @@ namespace SpriteCraft
 {
     /// <summary>
     /// Vtable-only interface: Execute is bound by slot order, so members must stay in the native
-    /// declaration order. The int return carries the native HRESULT because PreserveSig is implied
-    /// for InterfaceIsIUnknown? No.
+    /// declaration order.
     /// </summary>
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("5E9B1763-5EC2-4A5C-9DF2-A4F763FD6A90")]
     public interface ICommand

@@ -14,7 +14,7 @@ namespace SpriteCraft
 	{
 		private UCOMIConnectionPointContainer m_ConnectionPointContainer;
 		/// <summary>
-		/// One list holds the sink helpers for all seven events, so the last-removal check in each
+		/// One list holds the sink helpers for all eight events, so the last-removal check in each
 		/// remove counts subscriptions of every kind.
 		/// </summary>
 		private System.Collections.ArrayList m_aEventSinkHelpers;
@@ -28,11 +28,9 @@ namespace SpriteCraft
 		/// </summary>
 		private void Init()
 		{
-			UCOMIConnectionPoint pCP = null;
 			Guid iidEvent = new Guid(new byte[] { 
 				0xf3, 0xb4, 0xe1, 0xb, 0x52, 0x36, 0xb6, 0x49, 0xbf, 0x59, 0x7f, 0xc7, 0x83, 0xe1, 0x89, 0x32 } );
-			m_ConnectionPointContainer.FindConnectionPoint(ref iidEvent, out pCP);
-			m_ConnectionPoint = (UCOMIConnectionPoint) pCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iidEvent, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -459,11 +457,9 @@ namespace SpriteCraft
 		/// </summary>
 		private void Init()
 		{
-			UCOMIConnectionPoint pCP = null;
 			Guid iidEvent = new Guid(new byte[] { 
 				0x81, 0x7d, 0x79, 0x0, 0x43, 0xa8, 0xfc, 0x4f, 0xb7, 0xf1, 0x57, 0x3c, 0x49, 0xa2, 0x14, 0x32 } );
-			m_ConnectionPointContainer.FindConnectionPoint(ref iidEvent, out pCP);
-			m_ConnectionPoint = (UCOMIConnectionPoint) pCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iidEvent, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

@@ -98,7 +98,7 @@ namespace SpriteCraft
         /// When u and v are omitted they default to 0, so a call with only x and y is valid.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020014)]
-        void DiffVertex([In] int no, [In] int count, [In] float x, [In] float y, [Optional, DefaultParameterValue((float) 0f), In] float u, [In, Optional, DefaultParameterValue((float) 0f)] float v);
+        void DiffVertex([In] int no, [In] int count, [In] float x, [In] float y, [Optional, DefaultParameterValue(0f), In] float u, [In, Optional, DefaultParameterValue(0f)] float v);
         [DispId(0x60020015), MethodImpl(MethodImplOptions.InternalCall)]
         float GetX([In] int no);
         [DispId(0x60020016), MethodImpl(MethodImplOptions.InternalCall)]
